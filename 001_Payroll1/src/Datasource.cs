@@ -82,6 +82,7 @@ namespace Payroll1
                     }
                     rw++;
                 }
+                rdr.Close();
         }
             catch { }
             return dt;

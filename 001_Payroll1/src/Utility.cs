@@ -8,7 +8,7 @@ namespace Payroll1
     {
         public string SqlString(string s)
         {
-            s.Trim();
+            s = s.Trim();
             s = s.Replace("'", "`");
             return s;
         }
