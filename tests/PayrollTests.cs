@@ -8,13 +8,15 @@ namespace Timekeeping1.Tests
     public class PayrollTests : DbTest
     {
         [Fact]
-        public void AdminPasswordIsStoredChangedAndReadBack()
+        public void AdminPasswordIsStoredHashedChangedAndChecked()
         {
             Admin admin = new Admin(ds);
             Assert.True(admin.NewAdmin("it's", false));
-            Assert.Equal("it's", admin.LoadAdminPassw());
+            Assert.DoesNotContain("it's", admin.LoadAdminPassw());
+            Assert.True(admin.CheckAdminPassw("it's"));
             Assert.True(admin.NewAdmin("changed", true));
-            Assert.Equal("changed", admin.LoadAdminPassw());
+            Assert.True(admin.CheckAdminPassw("changed"));
+            Assert.False(admin.CheckAdminPassw("it's"));
         }
 
         [Fact]
