@@ -52,18 +52,19 @@ namespace Payroll1
                 cmd.CommandText = sql;
                 result = cmd.ExecuteScalar();
             }
-            catch { }
+            catch (Exception e) { throw new Exception(e.Message); }
             return result;
         }
         
         public DataTable GetData (string sql)
         {
             DataTable dt = new DataTable();
+            IDataReader rdr = null;
             try
             {
                 IDbCommand cmd = conn.CreateCommand();
                 cmd.CommandText = sql;
-                IDataReader rdr = cmd.ExecuteReader();
+                rdr = cmd.ExecuteReader();
                 // get datatable structure from #columns
                 object[] cols = new object[rdr.FieldCount];
                 //create columns
@@ -82,9 +83,9 @@ namespace Payroll1
                     }
                     rw++;
                 }
-                rdr.Close();
         }
-            catch { }
+            catch (Exception e) { throw new Exception(e.Message); }
+            finally { if (rdr != null) rdr.Close(); }
             return dt;
         }
         public void CloseDatabase()
