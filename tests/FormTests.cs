@@ -81,7 +81,7 @@ namespace Timekeeping1.Tests
 
             Get<Button>(form, "btnDelete").PerformClick();
             Assert.Equal(0, grid.Rows.Count);
-            Assert.Equal(0, new Payroll1.Timekeeping(ds).LoadTimeKeeping(1).Rows.Count);
+            Assert.Equal(0, new Payroll1.Timekeeping(ds).LoadTimekeeping(1).Rows.Count);
         }
 
         [Fact]

@@ -47,7 +47,7 @@ namespace Timekeeping1.Tests
             Assert.Equal(today.AddHours(17), Convert.ToDateTime(closed.Rows[0][1]));
 
             timekeeping.CheckInOut(7, today.AddHours(18));
-            DataTable all = timekeeping.LoadTimeKeeping(7);
+            DataTable all = timekeeping.LoadTimekeeping(7);
             Assert.Equal(2, all.Rows.Count);
             Assert.Equal(today.AddHours(18), Convert.ToDateTime(all.Rows[0][0]));
             Assert.Equal(DBNull.Value, all.Rows[0][1]);

@@ -40,7 +40,7 @@ namespace Payroll1
             sql = "SELECT id FROM Timekeeping WHERE empId=" + empId.ToString() + " AND isLogin =true;";
             return Convert.ToInt32(ds.ExecScalar(sql));
         }
-        public DataTable LoadTimeKeeping(int empId)
+        public DataTable LoadTimekeeping(int empId)
         {
             sql = "SELECT checkedIn, checkedOut FROM Timekeeping WHERE empId=" + empId.ToString() + " ORDER BY checkedIn DESC;";
             return ds.GetData(sql);
