@@ -34,9 +34,9 @@ public class FormEmployee : Form
         frmNew.Location = new Point(this.Location.X + 110,this.Location.Y - 20);
         frmNew.ShowDialog();
         // A dialog closed without saving leaves isNew false, so the list is not reloaded.
-        if ((bool) frmNew.isNew == false) return;
+        if (frmNew.isNew == false) return;
         // This method only ever sets hasNew to true, so it stays true once any save has happened.
-        hasNew = (bool) frmNew.isNew;
+        hasNew = frmNew.isNew;
         LoadEmployee();
     }
     private void btnEdit_Click(Object sender, System.EventArgs e)
@@ -48,8 +48,8 @@ public class FormEmployee : Form
         // columns breaks this lookup.
         frmNew.eid = Convert.ToInt32(grdEmployees[3,grdEmployees.CurrentRow.Index].Value);
         frmNew.ShowDialog();
-        if ((bool) frmNew.isNew == false) return;
-        hasNew = (bool) frmNew.isNew;
+        if (frmNew.isNew == false) return;
+        hasNew = frmNew.isNew;
         LoadEmployee();
     }
     private void FormEmployee_Load(Object sender, System.EventArgs e)
